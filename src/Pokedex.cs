@@ -75,12 +75,12 @@ public class Pokedex : MonoBehaviour
                 // This mode counts all three lists together, e.g. 10 + 8 + 5 gives 23 shadows and
                 // 69 stars.
                 case pokeState.arag:
-                    int auxiliary = 0;
-                    auxiliary += firstGeneration.Count;
-                    auxiliary += secondGeneration.Count;
-                    auxiliary += thirdGeneration.Count;
-                    maxStars = (auxiliary * 3).ToString();
-                    maxShadows = auxiliary.ToString();
+                    int totalQuestions = 0;
+                    totalQuestions += firstGeneration.Count;
+                    totalQuestions += secondGeneration.Count;
+                    totalQuestions += thirdGeneration.Count;
+                    maxStars = (totalQuestions * 3).ToString();
+                    maxShadows = totalQuestions.ToString();
                     break;
             }
 
